@@ -26,8 +26,8 @@ void Start () {
 	void Update () {
 dist = Vector3.Distance(this.transform.position, target.transform.position);
 
-			// Inside 30 units the attack runs only once, because attackk stays false until Start
-			// runs again.
+			// Inside 30 units the attack runs once a pass: attackk stays false until
+			// PatrolBehavior.fun re-arms it after the fire goes out.
 			if(dist<30)
 			{	
 				if(attackk==true)
