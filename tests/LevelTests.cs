@@ -208,6 +208,9 @@ public class LevelTests : EngineTest
         Assert.Equal(400, PlayerPrefs.GetInt("Sscore"));
         Assert.Equal(10, PlayerPrefs.GetInt("LevelSel10"));
         Assert.Equal(0, PlayerPrefs.GetInt("LevelSel11"));
+        Score.score = 520;
+        Frame();
+        Assert.Equal(11, PlayerPrefs.GetInt("LevelSel11"));
 
         Hud(2);
         Score.score = 0;
