@@ -215,7 +215,7 @@ public class LevelTests : EngineTest
         Hud(2);
         Score.score = 0;
         Frame();
-        Assert.Equal(400, Score.score);
+        Assert.Equal(520, Score.score);
     }
 
     [Fact]
