@@ -27,7 +27,7 @@ namespace UnityEngine
 
         public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
 
-        public bool Contains(float px, float py) { return px >= x && px < x + width && py >= y && py < y + height; }
+        internal bool Contains(float px, float py) { return px >= x && px < x + width && py >= y && py < y + height; }
     }
 
     public static class Screen
@@ -38,14 +38,14 @@ namespace UnityEngine
         public static bool lockCursor;
     }
 
-    public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
+    public enum PlayMode { StopAll = 4 }
 
     /// <summary>Keeps the clip last played or cross-faded, until it is stopped; nothing is blended.</summary>
     public class Animation : Behaviour
     {
         string playing;
 
-        public bool Play(string animation, PlayMode mode = PlayMode.StopSameLayer) { playing = animation; return true; }
+        public bool Play(string animation, PlayMode mode = PlayMode.StopAll) { playing = animation; return true; }
 
         public void CrossFade(string animation, float fadeLength, PlayMode mode) { playing = animation; }
 
