@@ -85,17 +85,12 @@ namespace UnityEngine
         {
             Time.deltaTime = dt;
             now += dt;
-            foreach (MonoBehaviour script in Live(false))
-            {
-                if (!script.enabled) continue;
-                script.started = true;
-                Call(script, "Start");
-            }
-            foreach (MonoBehaviour script in Live(true)) Call(script, "Update");
+            Send(Live(false), "Start");
+            Send(Live(true), "Update");
             RunInvokes();
-            foreach (MonoBehaviour script in Live(true)) Call(script, "LateUpdate");
+            Send(Live(true), "LateUpdate");
             screen.Clear();
-            foreach (MonoBehaviour script in Live(true)) Call(script, "OnGUI");
+            Send(Live(true), "OnGUI");
             Input.pressed.Clear();
             Input.clicked = Input.clickUsed = false;
             if (pendingLevel != null) LoadPending();
@@ -116,11 +111,26 @@ namespace UnityEngine
         static List<MonoBehaviour> Live(bool started)
         {
             List<MonoBehaviour> live = new List<MonoBehaviour>();
-            foreach (GameObject go in objects.ToArray())
-                if (go.activeSelf)
-                    foreach (Component c in go.components)
-                        if (c is MonoBehaviour script && script.enabled && !script.destroyed && script.started == started) live.Add(script);
+            foreach (GameObject go in objects)
+                foreach (Component c in go.components)
+                    if (c is MonoBehaviour script && Running(script) && script.started == started) live.Add(script);
             return live;
+        }
+
+        static bool Running(MonoBehaviour script)
+        {
+            return script.enabled && !script.destroyed && script.gameObject.activeSelf;
+        }
+
+        /// <summary>Sends a message to each script that an earlier one in this pass has not disabled or destroyed.</summary>
+        static void Send(List<MonoBehaviour> scripts, string message)
+        {
+            foreach (MonoBehaviour script in scripts)
+                if (Running(script))
+                {
+                    script.started = true;
+                    Call(script, message);
+                }
         }
 
         internal static void Awake(Component c)
