@@ -61,7 +61,7 @@ public class animationScript : MonoBehaviour {
 		
 		}
 
-		if(this.transform.position == target2.transform.position)
+		if(counter==2 && this.transform.position == target2.transform.position)
 		{
 		
 		animation.Stop(fly.name);
@@ -72,8 +72,6 @@ public class animationScript : MonoBehaviour {
 		
 		animation.Play(idle.name, PlayMode.StopAll);
 
-		// Reaching target2 keeps re-queuing delay each frame; the first call to delay cancels all
-		// pending ones.
 		Invoke("delay",1);
 		
 		}

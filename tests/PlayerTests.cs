@@ -132,13 +132,8 @@ public class PlayerTests : EngineTest
         Assert.True(clips.IsPlaying("idle"));
         Frames(0.9f);
         Assert.True(clips.IsPlaying("idle"));
-        bool died = false;
-        for (int i = 0; i < 5 && !died; i++)
-        {
-            Frame();
-            died = clips.IsPlaying("death");
-        }
-        Assert.True(died);
+        Frames(1);
+        Assert.True(clips.IsPlaying("death"));
     }
 
     [Fact]
