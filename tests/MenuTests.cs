@@ -59,12 +59,16 @@ public class MenuTests : EngineTest
         gamemanagernew menu = Menu();
         Button gun3 = Obj("gun3").AddComponent<Button>();
         gun3.onClick.AddListener(menu.gun3);
+        menu.butt[4].onClick.AddListener(menu.level5);
+        EngineHost.Click(menu.butt[4]);
         Frame();
+        Assert.Equal(0, Application.loadedLevel);
         Assert.True(menu.start.activeSelf);
         Assert.False(menu.level.activeSelf);
         for (int i = 0; i < 10; i++) Assert.Equal(i <= 2, Unlocked(menu, i));
 
         EngineHost.Click(gun3);
+        Frame();
         Assert.Equal(3, PlayerPrefs.GetInt("GunSelect"));
         Assert.True(menu.level.activeSelf);
         Assert.False(menu.start.activeSelf);

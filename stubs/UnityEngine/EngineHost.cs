@@ -21,6 +21,7 @@ namespace UnityEngine
         internal static readonly List<Pending> invokes = new List<Pending>();
         internal static double now;
         internal static int? pendingLevel;
+        static UI.Button clickedButton;
         static readonly Dictionary<int, string> sceneNames = new Dictionary<int, string>();
         static readonly Dictionary<int, Action> builders = new Dictionary<int, Action>();
 
@@ -37,6 +38,7 @@ namespace UnityEngine
             builders.Clear();
             now = 0;
             pendingLevel = null;
+            clickedButton = null;
             Application.loadedLevel = 0;
             Application.loadedLevelName = "";
             Input.pressed.Clear();
@@ -67,12 +69,9 @@ namespace UnityEngine
             Input.clickY = y;
         }
 
-        /// <summary>Runs the listeners of a uGUI button, while it is enabled on an active object.</summary>
-        public static void Click(UI.Button button)
-        {
-            if (button && button.enabled && button.gameObject.activeSelf)
-                foreach (Action listener in button.onClick.listeners) listener();
-        }
+        /// <summary>Clicks a uGUI button in the next frame: its listeners run after that frame's Update,
+        /// while it is enabled on an active object.</summary>
+        public static void Click(UI.Button button) { clickedButton = button; }
 
         /// <summary>Runs frames of dt seconds for the given time.</summary>
         public static void Run(float seconds, float dt = 1 / 30f)
@@ -80,13 +79,17 @@ namespace UnityEngine
             for (int i = (int)Math.Round(seconds / dt); i > 0; i--) Frame(dt);
         }
 
-        /// <summary>One frame: Start, Update, due invokes, LateUpdate, OnGUI, then a pending level load.</summary>
+        /// <summary>One frame: Start, Update, a clicked button, due invokes, LateUpdate, OnGUI, then a pending level load.</summary>
         public static void Frame(float dt)
         {
             Time.deltaTime = dt;
             now += dt;
             Send(Live(false), "Start");
             Send(Live(true), "Update");
+            UI.Button button = clickedButton;
+            clickedButton = null;
+            if (button && button.enabled && button.gameObject.activeSelf)
+                foreach (Action listener in button.onClick.listeners) listener();
             RunInvokes();
             Send(Live(true), "LateUpdate");
             screen.Clear();
