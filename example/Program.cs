@@ -150,6 +150,7 @@ static class Program
         attack.playerdemage = 0.25f;
         attack.speed = 10;
         dragon.AddComponent<switchdragon>().dragon1 = dragon;
+        Make("dragons").AddComponent<enemydragon>().dragons = new[] { dragon };
 
         Activate();
     }
