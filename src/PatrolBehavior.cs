@@ -52,7 +52,7 @@ public class PatrolBehavior : MonoBehaviour
         Vector3 currentDest = patrolPoints[patrolPointIndex].position;
         transform.forward = currentDest - transform.position;
         // After the player's first shot the step is 2.5 times as long.
-        transform.Translate(Vector3.forward * patrolWalkSpeed * (FPSInputController.attack ? 2.5f : 1f) * Time.deltaTime);
+        transform.position = Vector3.MoveTowards(transform.position, currentDest, patrolWalkSpeed * (FPSInputController.attack ? 2.5f : 1f) * Time.deltaTime);
 
         if ((currentDest - transform.position).magnitude < 0.1f)
         {

@@ -86,14 +86,14 @@ public class PatrolBehavior1 : MonoBehaviour
         // manage look. 
         transform.forward = currentDest - transform.position;
 
-        // Forward was just aimed at the destination, so this moves straight toward it.
-        transform.Translate(Vector3.forward * patrolWalkSpeed * Time.deltaTime);
+        // Moves straight toward the destination, stopping on it rather than past it.
+        transform.position = Vector3.MoveTowards(transform.position, currentDest, patrolWalkSpeed * Time.deltaTime);
 
         // This is added to the normal step, making 2.5x in total. At 15 that is 37.5 units per
         // second.
         if (FPSInputController.attack)
         {
-            transform.Translate(Vector3.forward * patrolWalkSpeed * 1.5f * Time.deltaTime);
+            transform.position = Vector3.MoveTowards(transform.position, currentDest, patrolWalkSpeed * 1.5f * Time.deltaTime);
         }
 
         // if destination reached, wait
@@ -131,7 +131,7 @@ public class PatrolBehavior1 : MonoBehaviour
         // Update, and calls already queued still repeat the same switch.
         Invoke("switch11", countvar2);
         rigidbody.constraints = RigidbodyConstraints.None;
-        // Gravity stays off, so Translate is the only thing moving the dragon.
+        // Gravity stays off, so the patrol step is the only thing moving the dragon.
         rigidbody.useGravity = false;
         {
             // Pausing skips only the state update. The switch invocations above keep being queued.

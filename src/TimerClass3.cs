@@ -148,9 +148,8 @@ levelRestart=false;
 
 		if(next == true)
 		{
-            // Only writes when "done1" already holds a nonzero value; a missing key reads as 0, so
-            // on a first clear this block is skipped.
-            if (PlayerPrefs.GetInt("done1") != 0)
+            // Writes only on the first clear, while "done1" is still unset.
+            if (PlayerPrefs.GetInt("done1") == 0)
             {
                 PlayerPrefs.SetInt("max_levels", 1);
                 PlayerPrefs.SetInt("done1", 1);

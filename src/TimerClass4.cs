@@ -46,9 +46,7 @@ public class TimerClass4 : MonoBehaviour
 	public static bool MissionComplete_bool;
 	 public static bool GameOver_bool;
 	 /// <summary>
-	 /// Statics persist across scene loads, so Start sets LevelClear back to true. Death_Ad is
-	 /// never set back to true here, so after the first game over the later prefs writes are
-	 /// skipped.
+	 /// Statics persist across scene loads, so Start sets LevelClear and Death_Ad back to true.
 	 /// </summary>
 	 public static bool LevelClear=true;
 	 public static bool Death_Ad=true;
@@ -57,6 +55,7 @@ public class TimerClass4 : MonoBehaviour
 	void Start ()
 	{
 		LevelClear = true;
+		Death_Ad=true;
 		timer_hide_bool=false;
 		levelRestart=false;
 		enemyLength = 0;
@@ -92,9 +91,9 @@ public class TimerClass4 : MonoBehaviour
         fraction = (int)(myTimer * 100) % 100;
 
 
-		// Holding Z captures a screenshot every frame. The 2 is the supersize factor, and i
+		// Each press of Z captures a screenshot. The 2 is the supersize factor, and i
 		// numbers the file names.
-		if (Input .GetKey (KeyCode.Z)) 
+		if (Input .GetKeyDown (KeyCode.Z)) 
 		{
 			
 			Application.CaptureScreenshot("ScreenShot"+i+".png", 2);
@@ -137,8 +136,8 @@ public class TimerClass4 : MonoBehaviour
 
 		if(next == true)
 		{
-            // Only writes when "done2" already holds a nonzero value; a missing key reads as 0.
-            if (PlayerPrefs.GetInt("done2") != 0)
+            // Writes only on the first clear, while "done2" is still unset.
+            if (PlayerPrefs.GetInt("done2") == 0)
             {
                 PlayerPrefs.SetInt("max_levels", 2);
                 PlayerPrefs.SetInt("done2", 1);

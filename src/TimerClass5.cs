@@ -52,6 +52,7 @@ public class TimerClass5 : MonoBehaviour
 	void Start ()
 	{
 		LevelClear = true;
+		Death_Ad=true;
 		timer_hide_bool=false;
 		levelRestart=false;
 		enemyLength = 0;
@@ -86,7 +87,7 @@ public class TimerClass5 : MonoBehaviour
         seconds = (int)myTimer % 60;
         fraction = (int)(myTimer * 100) % 100;
 
-		if (Input .GetKey (KeyCode.Z)) 
+		if (Input .GetKeyDown (KeyCode.Z)) 
 		{
 	
 			Application.CaptureScreenshot("ScreenShot"+i+".png", 2);
@@ -128,8 +129,8 @@ public class TimerClass5 : MonoBehaviour
 
 		if(next == true)
 		{
-            // Only writes when "done3" already holds a nonzero value; a missing key reads as 0.
-            if (PlayerPrefs.GetInt("done3") != 0)
+            // Writes only on the first clear, while "done3" is still unset.
+            if (PlayerPrefs.GetInt("done3") == 0)
             {
                 PlayerPrefs.SetInt("max_levels", 3);
                 PlayerPrefs.SetInt("done3", 1);

@@ -21,12 +21,13 @@ public class switchdragon : MonoBehaviour {
 			da1 = dragon1.GetComponent<dragonattack>();
 			if(switch1== true)
 			{    
+				CancelInvoke("attackkk");
 				back();
 			} 
 			else if (switch1== false)
 			{
 				// While switch1 is false, a new delayed attackkk call is queued every frame, each
-				// running countvar3 seconds later.
+				// running countvar3 seconds later unless switch1 is set first.
 				Invoke("attackkk", countvar3);
 			}
 		}

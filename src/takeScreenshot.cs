@@ -9,10 +9,10 @@ public class takeScreenshot : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(Input.GetKey(KeyCode.F))
+		if(Input.GetKeyDown(KeyCode.F))
 		{
 			i++;
-			// Saves every frame F is held; factor 2 doubles the resolution.
+			// Saves once per press of F; factor 2 doubles the resolution.
 			Application.CaptureScreenshot("Screenshot" + i + ".png", 2);
 			print("Screen = " + i);
 		}

@@ -102,7 +102,11 @@ public class DragonTests : EngineTest
         dragon.AddComponent<Animation>();
         dragon.AddComponent<Rigidbody>();
         dragonsattackmore then = Repeater(dragon, Obj("player", 500));
-        Frames(1.9f);
+        first.patrolWalkSpeed = 14;
+        first.delayAtPatrolPointMin = first.delayAtPatrolPointMax = 5;
+        Frames(1);
+        Assert.Equal(10, dragon.transform.position.z, 3);
+        Frames(0.9f);
         Assert.True(first.enabled && !then.enabled);
         Frames(0.2f);
         Assert.True(then.enabled && !first.enabled);
@@ -128,6 +132,9 @@ public class DragonTests : EngineTest
         Assert.False(switchdragon.switch1);
         Frames(1.1f);
         Assert.True(dragons[0].GetComponent<dragonattack>().enabled && !dragons[0].GetComponent<PatrolBehavior>().enabled);
+        switchdragon.switch1 = true;
+        Frames(0.5f);
+        Assert.True(dragons[0].GetComponent<PatrolBehavior>().enabled && !dragons[0].GetComponent<dragonattack>().enabled);
         Assert.True(dragons[1].GetComponent<PatrolBehavior>().enabled && !dragons[1].GetComponent<dragonattack>().enabled);
         Object.Destroy(dragons[0]);
         Frame();

@@ -29,6 +29,8 @@ public class LevelTests : EngineTest
         Assert.True(Drawn("button 11") && Drawn("button 9"));
         Assert.Equal(1, PlayerPrefs.GetInt("levelunlock"));
         Assert.Equal(1, PlayerPrefs.GetInt("Level1Completed"));
+        Assert.Equal(1, PlayerPrefs.GetInt("max_levels"));
+        Assert.Equal(1, PlayerPrefs.GetInt("done1"));
         Assert.Equal(1, PlayerPrefs.GetInt("LevelClear"));
         Assert.Equal(1, PlayerPrefs.GetInt("paused"));
         Assert.True(timer.cam.activeSelf);
@@ -103,6 +105,7 @@ public class LevelTests : EngineTest
         Frames(2.1f);
         Assert.True(Drawn("button 11"));
         Assert.Equal(1, PlayerPrefs.GetInt("Level2Completed"));
+        Assert.Equal(2, PlayerPrefs.GetInt("max_levels"));
         Click(0.5f, 0.55f);
         Frames(2.1f);
         Assert.Equal(3, Application.loadedLevel);
@@ -112,6 +115,7 @@ public class LevelTests : EngineTest
         Assert.True(Drawn("label 15 \"02:29:96\""));
         TimerClass5.enemyLength = 18;
         Frames(2.1f);
+        Assert.Equal(3, PlayerPrefs.GetInt("max_levels"));
         Assert.Contains("OpenURL https://play.google.com/store/apps/developer?id=Example+Developer", Printed(() => Click(0.85f, 0.5f)));
         Click(0.5f, 0.72f);
         Assert.Equal(0, Application.loadedLevel);
