@@ -1,6 +1,6 @@
 using UnityEngine;
 public class patrol22 : MonoBehaviour {
-	private PatrolBehavior da1;
+	private PatrolBehavior pb1;
 	public static bool idle = true;
 	public static bool onground;
 	public static bool firee;
@@ -15,7 +15,7 @@ public class patrol22 : MonoBehaviour {
 		animation.CrossFade(idle1.name, 0.2f, PlayMode.StopAll);
 	}
 	void Update () {
-		da1 = dragonground11.GetComponent<PatrolBehavior>();
+		pb1 = dragonground11.GetComponent<PatrolBehavior>();
 		if(!onground && idle && !firee)
 		{
 				animation.CrossFade(idle1.name, 0.2f, PlayMode.StopAll);
@@ -27,7 +27,7 @@ public class patrol22 : MonoBehaviour {
 		{
 			animation.CrossFade(fly.name, 0.2f, PlayMode.StopAll);
 			idle = false;
-			da1.enabled = true;
+			pb1.enabled = true;
 		}
 	}
 }
