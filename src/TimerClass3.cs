@@ -92,9 +92,9 @@ levelRestart=false;
         enemylengthh = GameObject.FindGameObjectWithTag("Enemy");
         if ((enemylengthh == null))
         {
-            // Called on every frame with no enemies, so several lateaye calls queue up; each only
-            // sets next to true, so repeats are harmless.
-            Invoke("lateaye", 2f);
+            // Called on every frame with no enemies, so several showMissionComplete calls queue up;
+            // each only sets next to true, so repeats are harmless.
+            Invoke("showMissionComplete", 2f);
 
         }
 
@@ -136,11 +136,11 @@ levelRestart=false;
 
 		if(min == true)
 		{
-			// Invoke runs on every GUI event while min is true, so several abc calls can be
-			// queued; each one just clears min.
+			// Invoke runs on every GUI event while min is true, so several hideTimeAdded calls can
+			// be queued; each one just clears min.
 			GUI.Label(new Rect(Screen.width * 0.3f, Screen.height * 0.25f, Screen.width * 20f, Screen.height * 20f), "4 Seconds Added",guiSkin.customStyles[15]);
 			
-			Invoke ("abc", 3f);
+			Invoke ("hideTimeAdded", 3f);
 		}
 
 
@@ -326,7 +326,7 @@ levelRestart=false;
 		}
 	}
 
-	void abc()
+	void hideTimeAdded()
 	{
 		min = false;
 	}
@@ -395,7 +395,7 @@ levelRestart=false;
     }
 
 
-	void lateaye()
+	void showMissionComplete()
 	{
 		next=true;
 	}

@@ -77,7 +77,7 @@ public class TimerClass4 : MonoBehaviour
 		// Only exactly 12 triggers the clear; a count that goes past 12 without equalling it never
 		// does.
 		if (enemyLength==12) 
-		{Invoke("lateaye",2f);
+		{Invoke("showMissionComplete",2f);
 
 		}
         if (Score.isPausee == false)
@@ -129,7 +129,7 @@ public class TimerClass4 : MonoBehaviour
 		{
 			GUI.Label(new Rect(Screen.width * 0.4f, Screen.height * 0.3f, Screen.width * 20f, Screen.height * 20f), "4 Seconds Added",guiSkin.customStyles[15]);
 			
-			Invoke ("abc", 3f);
+			Invoke ("hideTimeAdded", 3f);
 		}
 	
 		GUI.DrawTexture(new Rect(Screen.width*0.02f,Screen.height*0.02f, Screen.width*0.3f, Screen.height*0.15f), time);
@@ -249,7 +249,7 @@ public class TimerClass4 : MonoBehaviour
 		}
 	}
 
-	void abc()
+	void hideTimeAdded()
 	{
 		min = false;
 	}
@@ -263,7 +263,7 @@ public class TimerClass4 : MonoBehaviour
         Application.LoadLevel(Application.loadedLevel+1);
     }
 
-	void lateaye()
+	void showMissionComplete()
 	{
 		next=true;
 	}

@@ -71,10 +71,10 @@ public class TimerClass5 : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		// Must equal exactly 18; repeated frames at 18 queue more lateaye calls, and each just
-		// sets next to true.
+		// Must equal exactly 18; repeated frames at 18 queue more showMissionComplete calls, and
+		// each just sets next to true.
 		if (enemyLength==18) 
-		{Invoke("lateaye",2f);
+		{Invoke("showMissionComplete",2f);
 
 		}
         if (Score.isPausee == false)
@@ -121,7 +121,7 @@ public class TimerClass5 : MonoBehaviour
 		{
 			GUI.Label(new Rect(Screen.width * 0.3f, Screen.height * 0.25f, Screen.width * 20f, Screen.height * 20f), "4 Seconds Added",guiSkin.customStyles[15]);
 			
-			Invoke ("abc", 3f);
+			Invoke ("hideTimeAdded", 3f);
 		}
 
 
@@ -251,7 +251,7 @@ if ( myTimer <=0 && Status5 .died != 10 )
 		}
 	}
 
-	void abc()
+	void hideTimeAdded()
 	{
 		min = false;
 	}
@@ -266,7 +266,7 @@ if ( myTimer <=0 && Status5 .died != 10 )
         Application.LoadLevel(Application.loadedLevel + 1);
     }
 
-	void lateaye()
+	void showMissionComplete()
 	{
 		next=true;
 	}
