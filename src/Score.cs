@@ -12,7 +12,7 @@ public class Score : MonoBehaviour
     public static int kills;
 
     public static bool isPausee;
-    public static bool haha;
+    public static bool canPause;
 
     public Texture pas;
 
@@ -28,7 +28,7 @@ public class Score : MonoBehaviour
     {
 
         isPausee = false;
-        haha = true;
+        canPause = true;
         PlayerPrefs.SetInt("paused", 0);
         previousscore = 0;
         // Scene 1 starts from zero. Other scenes continue from the saved score.
@@ -57,7 +57,7 @@ public class Score : MonoBehaviour
         //this is the score gui
         if (isPausee == false)
         {
-            if (haha == true)
+            if (canPause == true)
             {
                 // OnGUI runs several times per frame, so Escape can match more than once. Setting
                 // the same flags again changes nothing.

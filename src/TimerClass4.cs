@@ -196,7 +196,7 @@ public class TimerClass4 : MonoBehaviour
 		
             Screen.showCursor = true;
             Screen.lockCursor = false;
-            Score.haha=false;
+            Score.canPause=false;
 			cam.SetActive(true);
 			player.SetActive(false);
 			GUI.DrawTexture(new Rect(Screen.width * 0.34f, Screen.height * 0.1f, Screen.width * 0.4f, Screen.height * 0.8f), levelfail);

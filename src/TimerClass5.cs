@@ -197,7 +197,7 @@ if ( myTimer <=0 && Status5 .died != 10 )
 			GameOver_bool=true;
 			Screen.showCursor = true;
             Screen.lockCursor = false;
-            Score.haha=false;
+            Score.canPause=false;
 			cam.SetActive(true);
 			player.SetActive(false);
 			GUI.DrawTexture(new Rect(Screen.width * 0.34f, Screen.height * 0.1f, Screen.width * 0.4f, Screen.height * 0.8f), levelfail);
