@@ -129,7 +129,7 @@ public class PatrolBehavior1 : MonoBehaviour
         countvar2 = countvar;
         // This queues another call every frame. The first runs countvar seconds after the first
         // Update, and calls already queued still repeat the same switch.
-        Invoke("switch11", countvar2);
+        Invoke("switchToAttack", countvar2);
         rigidbody.constraints = RigidbodyConstraints.None;
         // Gravity stays off, so the patrol step is the only thing moving the dragon.
         rigidbody.useGravity = false;
@@ -152,7 +152,7 @@ public class PatrolBehavior1 : MonoBehaviour
             }
         }
     }
-    void switch11()
+    void switchToAttack()
     {
         da.enabled = true;
 

@@ -5,12 +5,12 @@ public GUISkin guiSkin;
 	// Use this for initialization
 	void Start () {
 	// Loads scene 2 after 15 seconds unless the button loads scene 3 first.
-	Invoke("badl",15);
+	Invoke("endCutscene",15);
 	}
 	
 	// Update is called once per frame
 	void Update () {}
-	void badl(){
+	void endCutscene(){
 	Application.LoadLevel(2);
 	}
 void OnGUI(){
