@@ -90,7 +90,7 @@ levelRestart=false;
         // Searched every frame; a null result means no enemies are left, and load() checks this
         // same field before advancing.
         enemylengthh = GameObject.FindGameObjectWithTag("Enemy");
-        if ((enemylengthh == null))
+        if (enemylengthh == null)
         {
             // Called on every frame with no enemies, so several showMissionComplete calls queue up;
             // each only sets next to true, so repeats are harmless.
