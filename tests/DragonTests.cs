@@ -26,7 +26,7 @@ public class DragonTests : EngineTest
     }
 
     [Fact]
-    public void Job8_DragonFliesInStrikesAndStrikesAgainAfterFun()
+    public void DragonFliesInStrikesAndStrikesAgainAfterFun()
     {
         GameObject player = Obj("player");
         GameObject dragon = Obj("dragon", 50);
@@ -52,7 +52,7 @@ public class DragonTests : EngineTest
     }
 
     [Fact]
-    public void Job9_RepeatedAttackEveryFiveSecondsWhileInRange()
+    public void RepeatedAttackEveryFiveSecondsWhileInRange()
     {
         GameObject player = Obj("player");
         GameObject dragon = Obj("dragon", 40);
@@ -70,7 +70,7 @@ public class DragonTests : EngineTest
     }
 
     [Fact]
-    public void Job10_PatrolWaitsAtPointsSpeedsUpAfterAShotAndHandsOver()
+    public void PatrolWaitsAtPointsSpeedsUpAfterAShotAndHandsOver()
     {
         GameObject wolf = Obj("wolf");
         PatrolBehavior patrol = Patrol(wolf);
@@ -113,7 +113,7 @@ public class DragonTests : EngineTest
     }
 
     [Fact]
-    public void Job11_OnlyTheCurrentDragonAttacksAndTheNextTakesOver()
+    public void OnlyTheCurrentDragonAttacksAndTheNextTakesOver()
     {
         GameObject player = Obj("player", -500);
         GameObject[] dragons = { Obj("dragon0"), Obj("dragon1") };
@@ -142,7 +142,7 @@ public class DragonTests : EngineTest
     }
 
     [Fact]
-    public void Job12_GroundDragonsIdleThenWalkFlyAndAttack()
+    public void GroundDragonsIdleThenWalkFlyAndAttack()
     {
         GameObject player = Obj("player", -500);
         dragonground.onground = dragonground.firee = false;

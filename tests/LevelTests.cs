@@ -12,7 +12,7 @@ public class LevelTests : EngineTest
     }
 
     [Fact]
-    public void Job4_Level1CountsDownAndIsClearedOnceNoEnemyIsLeft()
+    public void Level1CountsDownAndIsClearedOnceNoEnemyIsLeft()
     {
         TimerClass3 timer = Level1(1);
         GameObject fox = Obj("fox");
@@ -95,7 +95,7 @@ public class LevelTests : EngineTest
     }
 
     [Fact]
-    public void Job5_Level2And3TimersClearAtTheirCountAndAdvance()
+    public void Level2And3TimersClearAtTheirCountAndAdvance()
     {
         InScene(2);
         Timer<TimerClass4>();
@@ -153,7 +153,7 @@ public class LevelTests : EngineTest
     }
 
     [Fact]
-    public void Job6_ScoreHudAndPauseMenu()
+    public void ScoreHudAndPauseMenu()
     {
         Score.score = 99;
         Hud(1);
@@ -223,7 +223,7 @@ public class LevelTests : EngineTest
     }
 
     [Fact]
-    public void Job16_MusicSwitchesByTimeAndMenuSongWhenTimerRunsLow()
+    public void MusicSwitchesByTimeAndMenuSongWhenTimerRunsLow()
     {
         InScene(1);
         TimerClass3.myTimer = 100;

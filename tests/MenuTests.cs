@@ -5,7 +5,7 @@ using Xunit;
 public class MenuTests : EngineTest
 {
     [Fact]
-    public void Job1_SplashCoversScreenAndAnyKeyLoadsScene1()
+    public void SplashCoversScreenAndAnyKeyLoadsScene1()
     {
         PlayerPrefs.SetString("MusicOn", "True");
         GameObject splash = Obj("splash");
@@ -53,7 +53,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void Job2_MainMenuPanelsGunsLevelsAndStore()
+    public void MainMenuPanelsGunsLevelsAndStore()
     {
         PlayerPrefs.SetInt("levelunlock", 2);
         gamemanagernew menu = Menu();
@@ -104,7 +104,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void Job3_HuntChoiceOpensThePanelAndAnOpenHuntLoadsItsScene()
+    public void HuntChoiceOpensThePanelAndAnOpenHuntLoadsItsScene()
     {
         PlayerPrefs.SetInt("Fox3", 1);
         Hunt(1);
@@ -143,7 +143,7 @@ public class MenuTests : EngineTest
     }
 
     [Fact]
-    public void Job18_CutsceneLoadsScene2After15sOrSkipLoadsScene3()
+    public void CutsceneLoadsScene2After15sOrSkipLoadsScene3()
     {
         Obj("cutscene").AddComponent<animm>().guiSkin = skin;
         Frames(14.9f);

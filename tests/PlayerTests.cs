@@ -6,7 +6,7 @@ using Xunit;
 public class PlayerTests : EngineTest
 {
     [Fact]
-    public void Job7_HealthStartsAtAwakeAndBothBarsFollowIt()
+    public void HealthStartsAtAwakeAndBothBarsFollowIt()
     {
         GameObject player = new GameObject("player");
         player.SetActive(false);
@@ -25,7 +25,7 @@ public class PlayerTests : EngineTest
     }
 
     [Fact]
-    public void Job13_AnimalsChaseAfterTheFirstShot()
+    public void AnimalsChaseAfterTheFirstShot()
     {
         GameObject player = Obj("player");
         player.AddComponent<FPSInputController>();
@@ -69,7 +69,7 @@ public class PlayerTests : EngineTest
     }
 
     [Fact]
-    public void Job14_SniperScopeAlternatesOnZ()
+    public void SniperScopeAlternatesOnZ()
     {
         snipergun sniper = Obj("sniper").AddComponent<snipergun>();
         sniper.cam = Obj("camera").AddComponent<Camera>();
@@ -90,7 +90,7 @@ public class PlayerTests : EngineTest
     }
 
     [Fact]
-    public void Job15_IntroCameraHandsOverAfter15s()
+    public void IntroCameraHandsOverAfter15s()
     {
         SwitchCam intro = Obj("intro").AddComponent<SwitchCam>();
         GameObject[] all = { intro.cam1 = Obj("cam1"), intro.cam2 = Obj("cam2"), intro.Timer = Obj("timer"), intro.script = Obj("script") };
@@ -101,7 +101,7 @@ public class PlayerTests : EngineTest
     }
 
     [Fact]
-    public void Job20_FSavesDoubleSizeScreenshots()
+    public void FSavesDoubleSizeScreenshots()
     {
         Obj("camera").AddComponent<takeScreenshot>();
         File.Delete("Screenshot1.png");
@@ -112,7 +112,7 @@ public class PlayerTests : EngineTest
     }
 
     [Fact]
-    public void Job17_DuckFliesItsLegsThenDies()
+    public void DuckFliesItsLegsThenDies()
     {
         GameObject duck = Obj("duck");
         Animation clips = duck.AddComponent<Animation>();
@@ -137,7 +137,7 @@ public class PlayerTests : EngineTest
     }
 
     [Fact]
-    public void Job19_FallingDuckTurns70DegreesASecond()
+    public void FallingDuckTurns70DegreesASecond()
     {
         GameObject duck = Obj("duck");
         duck.AddComponent<duck_falingg>();
