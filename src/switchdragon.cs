@@ -21,14 +21,14 @@ public class switchdragon : MonoBehaviour {
 			da1 = dragon1.GetComponent<dragonattack>();
 			if(switch1== true)
 			{    
-				CancelInvoke("attackkk");
+				CancelInvoke("attack");
 				back();
 			} 
 			else if (switch1== false)
 			{
-				// While switch1 is false, a new delayed attackkk call is queued every frame, each
+				// While switch1 is false, a new delayed attack call is queued every frame, each
 				// running countvar3 seconds later unless switch1 is set first.
-				Invoke("attackkk", countvar3);
+				Invoke("attack", countvar3);
 			}
 		}
 	}
@@ -43,7 +43,7 @@ public class switchdragon : MonoBehaviour {
 		}
 			
 	}
-	void attackkk()
+	void attack()
 	{
 		if(pb1!= null && da1!= null)
 		{
